@@ -20,7 +20,7 @@ public static class Program
 
 	public static void Run(TextReader input)
 	{
-		Load(Application.loadedLevel);
+		Load();
 		string line;
 		while (!Application.quitRequested && (line = input.ReadLine()) != null)
 		{
@@ -72,14 +72,15 @@ public static class Program
 		Time.time += 0.1f * Time.timeScale;
 		if (Application.levelRequested)
 		{
-			Load(Application.loadedLevel);
+			Load();
 		}
 	}
 
-	static void Load(int level)
+	// Builds the level that Application.loadedLevel names, anew.
+	static void Load()
 	{
+		int level = Application.loadedLevel;
 		Application.levelRequested = false;
-		Application.loadedLevel = level;
 		MonoBehaviour.DestroyAll();
 		fader = null;
 		player = null;
