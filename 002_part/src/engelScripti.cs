@@ -42,6 +42,8 @@ public class engelScripti : MonoBehaviour {
 		// object. A missing key reads as 0.
 		carpma_admob_deger =PlayerPrefs.GetInt ("carpma_admob_deger");//reklam geç gelmemesi için
 		startapp_deger =PlayerPrefs.GetInt ("startapp_deger");// startapp için
+		// An AdMob ad that the last reload cut off before it loaded is shown in this level.
+		if(PlayerPrefs.GetInt ("admob_bekleyen") == 1) StartCoroutine(ReklamiGoster());
 	}
 
 	// Update is called once per frame
@@ -102,6 +104,7 @@ public class engelScripti : MonoBehaviour {
 	// birçok nesne olduğu için ufak bir kod ile tasarruf etmiş oluyorsun. fonksiyon ile bir çok kod öle tekrardan kullanınabilirsiniz
 	// reklamı bu kodlara verdim.
 	private IEnumerator ReklamiGoster(){
+		PlayerPrefs.SetInt("admob_bekleyen", 1);
 		//reklam biraz gecikmeli olarak gösterecek
 		yield return new WaitForSeconds(1);
 
@@ -112,13 +115,14 @@ public class engelScripti : MonoBehaviour {
 			yield return null;
 		}
 		reklamObjesi.Show();//reklamı göster
+		PlayerPrefs.SetInt("admob_bekleyen", 0);
 	}
 
 
 	IEnumerator Example() 
 	{
 		yield return new WaitForSeconds(1);
-		// Reloading resets the whole scene. Only the saved PlayerPrefs counters carry over.
+		// Reloading resets the whole scene. Only the saved PlayerPrefs values carry over.
 		Application.LoadLevel (Application.loadedLevel);
 	}
 }
