@@ -19,19 +19,18 @@ public class TapToStartFader : MonoBehaviour
 		color.a = Mathf.Sin(Time.time * 3);
 		taptostart.color = color;
 		// Counts only touches that have not ended or been canceled.
-		int num = 0;
-		int num2 = 0;
+		int activeTouches = 0;
+		int i = 0;
 		Touch[] touches = Input.touches;
-		int num4 = touches.Length;
-		while (num2 < num4)
+		while (i < touches.Length)
 		{
-			if (touches[num2].phase != TouchPhase.Canceled && touches[num2].phase != TouchPhase.Ended)
+			if (touches[i].phase != TouchPhase.Canceled && touches[i].phase != TouchPhase.Ended)
 			{
-				num++;
+				activeTouches++;
 			}
-			num2++;
+			i++;
 		}
-		if (num > 0)
+		if (activeTouches > 0)
 		{
 			StartCoroutine(Gecikme());
 		}
