@@ -98,7 +98,7 @@ public class engelScripti : MonoBehaviour {
 
 			Resim.enabled = true;
 			yazi.enabled = true;
-			StartCoroutine ( Example () );
+			StartCoroutine ( SahneyiYenile () );
 		}
 	}
 	// birçok nesne olduğu için ufak bir kod ile tasarruf etmiş oluyorsun. fonksiyon ile bir çok kod öle tekrardan kullanınabilirsiniz
@@ -119,7 +119,7 @@ public class engelScripti : MonoBehaviour {
 	}
 
 
-	IEnumerator Example() 
+	IEnumerator SahneyiYenile() 
 	{
 		yield return new WaitForSeconds(1);
 		// Reloading resets the whole scene. Only the saved PlayerPrefs values carry over.
